@@ -43,7 +43,7 @@ public class EndlessTests : Play
 		Kill(150);
 		Walk(3);
 		Assert.False(Shown("Endless game over"));
-		Assert.False(line.PlayerOnLife.Any(h => h.activeSelf));
+		Assert.DoesNotContain(line.PlayerOnLife, h => h.activeSelf);
 		Wait(0.6f);
 		Assert.True(Shown("Endless game over") && !Shown("AllInGameText"));
 		Assert.Equal(0f, Time.timeScale);
