@@ -19,6 +19,7 @@ public static class Program
 			Command(line);
 			Show();
 		}
+		PlayerPrefs.Save();
 	}
 
 	public static void Command(string line)

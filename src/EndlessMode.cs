@@ -48,10 +48,6 @@ public class EndlessMode : MonoBehaviour {
 			CountDownsec-=60;
 			CountDownMin++;
 		}
-		PlayerPrefs.SetFloat("CountDownMin",CountDownMin);
-		PlayerPrefs.SetFloat("CountDownsec",CountDownsec);
-		// Bomb kills add to EndlesCoinCount too, so the total is saved every frame.
-		PlayerPrefs.SetInt("FCount",EndlesCoinCount);
 
 		if(Input.GetMouseButtonDown(0)){
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
@@ -73,10 +69,13 @@ public class EndlessMode : MonoBehaviour {
 					TotalKill.text="TotalKill:  "+zCount;
 					EndlesCoinCount++;
 					CoinText.text=" "+EndlesCoinCount;
-					PlayerPrefs.SetInt("FCount",EndlesCoinCount);
 				}
 			}
 		}
+		PlayerPrefs.SetFloat("CountDownMin",CountDownMin);
+		PlayerPrefs.SetFloat("CountDownsec",CountDownsec);
+		// Bomb kills add to EndlesCoinCount too, so the total is saved every frame.
+		PlayerPrefs.SetInt("FCount",EndlesCoinCount);
 	}
 
 	void CreateNormalZombie () {

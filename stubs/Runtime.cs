@@ -70,6 +70,7 @@ namespace UnityEngine
 
 		public static void Load(string name)
 		{
+			PlayerPrefs.Save();
 			Clear();
 			level = name;
 			pendingLevel = null;
@@ -130,7 +131,6 @@ namespace UnityEngine
 				d.Key.destroyed = true;
 				scene.RemoveAll(Destroyed);
 			}
-			PlayerPrefs.Flush();
 			if (pendingLevel != null) Load(pendingLevel);
 		}
 
@@ -242,7 +242,6 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, object> values = new Dictionary<string, object>();
 		static string file;
-		static bool dirty;
 
 		public static int GetInt(string key, int defaultValue = 0)
 		{
@@ -256,8 +255,8 @@ namespace UnityEngine
 			return values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
 		}
 
-		public static void SetInt(string key, int value) { values[key] = value; dirty = true; }
-		public static void SetFloat(string key, float value) { values[key] = value; dirty = true; }
+		public static void SetInt(string key, int value) { values[key] = value; }
+		public static void SetFloat(string key, float value) { values[key] = value; }
 
 		public static void DeleteAll()
 		{
@@ -278,14 +277,14 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void Flush()
+		// Writes the file, if one was given; the engine does it on a scene change and at quit.
+		public static void Save()
 		{
-			if (file == null || !dirty) return;
+			if (file == null) return;
 			List<string> lines = new List<string>();
 			foreach (KeyValuePair<string, object> kv in values)
 				lines.Add((kv.Value is int ? "int" : "float") + "\t" + kv.Key + "\t" + ((IFormattable)kv.Value).ToString(null, CultureInfo.InvariantCulture));
 			File.WriteAllLines(file, lines);
-			dirty = false;
 		}
 	}
 }

@@ -24,7 +24,7 @@ public class MenuTests : Play
 		Assert.Equal(new[] { 3, 3, 100, 1 }, new[] { Pref("BombWeaponCount"), Pref("LaserWeaponCount"), Pref("FCount"), Pref("LevelsUnlocked") });
 
 		Prefs("FCount", 40, "BombWeaponCount", 0);
-		Runtime.Frame();
+		PlayerPrefs.Save();
 		Runtime.Reset();
 		PlayerPrefs.Open(file);
 		Load("Splash");
