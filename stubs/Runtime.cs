@@ -203,14 +203,19 @@ namespace UnityEngine
 					if (!(a.isTrigger || b.isTrigger) || !Overlap(a, b)) continue;
 					now.Add((a, b));
 					if (touching.Contains((a, b))) continue;
-					foreach (MonoBehaviour mb in Scripts())
-					{
-						if (!mb.started) continue;
-						if (mb.gameObject == a.gameObject) Send(mb, "OnTriggerEnter", b);
-						if (mb.gameObject == b.gameObject) Send(mb, "OnTriggerEnter", a);
-					}
+					Enter(a, b);
+					Enter(b, a);
 				}
 			touching = now;
+		}
+
+		static void Enter(Collider self, Collider other)
+		{
+			foreach (Component c in self.gameObject.components.ToArray())
+			{
+				MonoBehaviour mb = c as MonoBehaviour;
+				if (mb != null && mb.started && mb.enabled && self.gameObject.activeInHierarchy) Send(mb, "OnTriggerEnter", other);
+			}
 		}
 
 		static bool Overlap(Collider a, Collider b)

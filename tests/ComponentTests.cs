@@ -89,11 +89,11 @@ public class ComponentTests : Play
 	[Fact]
 	public void DestroyObjExplodesAndRemovesExp()
 	{
-		DestroyObj mine = Box("Mine", Vector3.zero, true).AddComponent<DestroyObj>();
+		DestroyObj mine = Box("Mine", new Vector3(), true).AddComponent<DestroyObj>();
 		mine.explosion = Runtime.Prefab(new GameObject("Explosion"));
 		mine.exp = mine.gameObject;
 		Runtime.Frame();
-		Box("Walker", Vector3.zero);
+		Box("Walker", new Vector3());
 		Runtime.Frame();
 		Assert.True(Shown("Explosion"));
 		Wait(0.45f);
@@ -105,10 +105,10 @@ public class ComponentTests : Play
 	[Fact]
 	public void DestroyOtherObjRemovesOnlyTheBoy()
 	{
-		Box("Catcher", Vector3.zero, true).AddComponent<DestroyOtherObj>();
+		Box("Catcher", new Vector3(), true).AddComponent<DestroyOtherObj>();
 		Runtime.Frame();
-		Box("Boy", Vector3.zero).tag = "boy";
-		Box("Other", Vector3.zero);
+		Box("Boy", new Vector3()).tag = "boy";
+		Box("Other", new Vector3());
 		Runtime.Frame();
 		Assert.False(Shown("Boy"));
 		Assert.True(Shown("Other"));

@@ -68,8 +68,7 @@ public class EndlessTests : Play
 		Assert.False(line.PlayerOnLife[0].activeSelf);
 		Assert.True(line.PlayerOnLife[1].activeSelf);
 
-		line.gameOver.SetActive(true);
-		Runtime.Frame();
+		Open(line.gameOver);
 		Tap("MainMenuP");
 		Assert.Equal("PauseQuitMenu", Runtime.level);
 		Assert.Equal(1f, Time.timeScale);

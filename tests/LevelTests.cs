@@ -173,15 +173,13 @@ public class LevelTests : Play
 	{
 		_ZombieManager zm = Level(1);
 		Prefs("LevelsUnlocked", 3);
-		zm.levelComplete.SetActive(true);
-		Runtime.Frame();
+		Open(zm.levelComplete);
 		Tap("NextClick");
 		Assert.Equal(1, Pref("LevelNumber"));
 		Assert.Equal(3, Pref("LevelsUnlocked"));
 
 		zm = Level(4);
-		zm.levelComplete.SetActive(true);
-		Runtime.Frame();
+		Open(zm.levelComplete);
 		Tap("MainMenuP");
 		Assert.Equal(5, Pref("LevelNumber"));
 		Assert.Equal(5, Pref("LevelsUnlocked"));
@@ -209,8 +207,7 @@ public class LevelTests : Play
 		Assert.Equal("Level 1", Runtime.level);
 		Assert.Equal(1f, Time.timeScale);
 		Runtime.Frame();
-		GameObject.Find("Main Camera").GetComponent<_ZombieManager>().MsgofTimeUp.SetActive(true);
-		Runtime.Frame();
+		Open(Cam<_ZombieManager>().MsgofTimeUp);
 		Tap("MainMenuP");
 		Assert.Equal("PauseQuitMenu", Runtime.level);
 	}
@@ -256,8 +253,7 @@ public class LevelTests : Play
 		Walk(1);
 		Assert.Equal(2, Pref("zombieOutCount"));
 
-		zm.GameOver.SetActive(true);
-		Runtime.Frame();
+		Open(zm.GameOver);
 		Prefs("FCount", 500);
 		Tap("MainMenuP");
 		Assert.Equal("PauseQuitMenu", Runtime.level);
@@ -265,8 +261,7 @@ public class LevelTests : Play
 		Assert.Equal(1, Pref("ShowChartBoost"));
 
 		zm = Level(1);
-		zm.GameOver.SetActive(true);
-		Runtime.Frame();
+		Open(zm.GameOver);
 		Tap("GameOverRestart");
 		Assert.Equal("Level 1", Runtime.level);
 		Assert.Equal(1f, Time.timeScale);

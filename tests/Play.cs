@@ -34,6 +34,13 @@ public abstract class Play
 		return Cam<_ZombieManager>();
 	}
 
+	// Shows a panel and lets its script start.
+	protected static void Open(GameObject panel)
+	{
+		panel.SetActive(true);
+		Runtime.Frame();
+	}
+
 	protected static T Cam<T>() where T : Component { return GameObject.Find("Main Camera").GetComponent<T>(); }
 
 	protected static void Tap(string tag) { Assert.True(Program.Tap(tag), tag); }
