@@ -28,16 +28,16 @@ public static class Program
 		if (words.Length == 2 && words[0] == "tap") Tap(words[1]);
 		else if (words.Length == 2 && words[0] == "wait") Runtime.Run(float.Parse(words[1], CultureInfo.InvariantCulture));
 		else if (line.Trim() == "key escape") Runtime.Press(KeyCode.Escape);
-		else Console.WriteLine("commands: tap TAG, wait SECONDS, key escape");
+		else Console.WriteLine("commands: tap WORD, wait SECONDS, key escape");
 	}
 
-	// A finger on the first active collider whose tag starts with the given one: the scripts see
-	// the mouse position and cast their own rays through the camera.
+	// A finger on the first active collider whose tag starts with the given word, or whose name is
+	// the word: the scripts see the mouse position and cast their own rays through the camera.
 	public static bool Tap(string tag)
 	{
 		Collider target = null;
 		foreach (Collider c in Runtime.Colliders())
-			if (target == null && c.tag.StartsWith(tag, StringComparison.Ordinal)) target = c;
+			if (target == null && (c.tag.StartsWith(tag, StringComparison.Ordinal) || c.name == tag)) target = c;
 		if (target == null)
 		{
 			Console.WriteLine("no " + tag + " on screen");

@@ -76,9 +76,9 @@ public class MenuTests : Play
 		Assert.True(Shown("Main menu") && !Shown("Select a level"));
 		Tap("newGStart");
 		Runtime.Frame();
-		TapOn(GameObject.Find("3"));
+		Tap("3");
 		Assert.Equal("PauseQuitMenu", Runtime.level);
-		TapOn(GameObject.Find("2"));
+		Tap("2");
 		Assert.Equal("Level 1", Runtime.level);
 		Assert.Equal(2, Pref("LevelNumber"));
 	}

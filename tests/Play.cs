@@ -45,8 +45,6 @@ public abstract class Play
 
 	protected static void Tap(string tag) { Assert.True(Program.Tap(tag), tag); }
 
-	protected static void TapOn(GameObject go) { Runtime.Tap(Camera.main.WorldToScreenPoint(go.transform.position)); }
-
 	protected static void Wait(float seconds) { Runtime.Run(seconds); }
 
 	protected static bool Shown(string name) { return GameObject.Find(name) != null; }
