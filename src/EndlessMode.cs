@@ -55,7 +55,9 @@ public class EndlessMode : MonoBehaviour {
 			if(Physics.Raycast (ray,out hit, 50)){
 				if(hit.collider.tag == "PauseBtn"){
 					audio.volume=0;
-					audio.PlayOneShot(pauseclick);
+					if(PlayerPrefs.GetInt("GameSound")!=1){
+						AudioSource.PlayClipAtPoint(pauseclick,transform.position);
+					}
 					Time.timeScale=0;
 					inGameMenu.SetActive(true);
 					AllInGameText.SetActive(false);

@@ -22,6 +22,7 @@ public class TimeUpMsg : MonoBehaviour {
 					if(PlayerPrefs.GetInt("GameSound")>1 || PlayerPrefs.GetInt("GameSound")==0) {
 						GetComponent<AudioSource>().PlayOneShot(buttonClick);
 					}
+					Time.timeScale=1;
 					Application.LoadLevel("PauseQuitMenu");
 				}
 				if(hit.collider.tag == "ResumeP"){

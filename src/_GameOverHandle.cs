@@ -100,6 +100,7 @@ public class _GameOverHandle : MonoBehaviour {
 					PlayerPrefs.SetInt ("FCount", coinCount);
 				}
 				if(hit.collider.tag=="ShopP"){
+					Time.timeScale=1;
 					if(PlayerPrefs.GetInt("GameSound")>1 || PlayerPrefs.GetInt("GameSound")==0) {
 						GetComponent<AudioSource>().PlayOneShot(buttonClick);
 					}

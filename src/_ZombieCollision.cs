@@ -48,15 +48,15 @@ public class _ZombieCollision : MonoBehaviour {
 				if(hit.collider.tag == "HorrerScreen")
 				{
 					collisionCount = PlayerPrefs.GetInt ("zombieOutCount");
-					// Tapping the HorrerScreen object restores one life, capped at 3; only the
-					// first heart icon is switched back on.
+					// Tapping the HorrerScreen object restores one life, capped at 3; the heart
+					// lost last is switched back on.
 					if(collisionCount < 3)
 					{
 						collisionCount++;
 						PlayerPrefs.SetInt("zombieOutCount",collisionCount);
 						
-						HealthOn[0].SetActive(true);
-						HealthOff[0].SetActive(false);
+						HealthOn[3-collisionCount].SetActive(true);
+						HealthOff[3-collisionCount].SetActive(false);
 					}
 				}
 				

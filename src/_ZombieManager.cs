@@ -287,10 +287,11 @@ public class _ZombieManager : MonoBehaviour
                           }
 					if (hit.collider.tag == "PauseBtn")
 						{
-							// Volume is zeroed before the click clip, and time scale 0 freezes the
-							// timer and spawning until OkPlayBtn restores both.
+							// The music is muted, so the click plays on a source of its own; time scale 0
+							// freezes the timer and spawning until ResumeP restores both.
 							audio.volume=0;
-							audio.PlayOneShot(pauseclick);
+							if (PlayerPrefs.GetInt("GameSound") > 1 || PlayerPrefs.GetInt("GameSound") == 0) 
+								{AudioSource.PlayClipAtPoint(pauseclick, transform.position);}
 							Time.timeScale=0;
 							inGameMenu.SetActive(true);
 							AllInGameText.SetActive(false);
@@ -306,8 +307,9 @@ public class _ZombieManager : MonoBehaviour
 					    {
 						if (PlayerPrefs.GetInt("GameSound") > 1 || PlayerPrefs.GetInt("GameSound") == 0) 
 							{audio.PlayOneShot(pauseclick);}
+						Time.timeScale=1;
 					    Application.LoadLevel("PauseQuitMenu");}
-					if (hit.collider.tag == "LaserWeapon")
+					if (hit.collider.tag == "LaserWeapon" && Time.timeScale > 0)
 						{
 							// Count is reread from PlayerPrefs so the saved value stays the single
 							// source across scenes.
@@ -326,7 +328,7 @@ public class _ZombieManager : MonoBehaviour
 							{LaserBtnIcon[0].SetActive(false);LaserBtnIcon[1].SetActive(true);LaserCountNumber.text="X"+LaserCount;}
 						
 						}
-					if (hit.collider.tag == "BombWeapon")
+					if (hit.collider.tag == "BombWeapon" && Time.timeScale > 0)
 						{
 							BombCount=PlayerPrefs.GetInt("BombWeaponCount");
 							BombCount--;
@@ -343,7 +345,7 @@ public class _ZombieManager : MonoBehaviour
 						}
 					// Layer 8 marks killable zombies; each kill updates target, coins, baby spawn
 					// and the skeleton counter before the object is destroyed.
-					if (hit.collider.gameObject.layer == 8)
+					if (hit.collider.gameObject.layer == 8 && Time.timeScale > 0)
 						{
 
 							UpdateTargetZombie();// Update the Target after kill the Zombie.

@@ -204,6 +204,7 @@ namespace UnityEngine
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
 		public void PlayOneShot(AudioClip clip) { lastOneShot = clip; oneShots++; }
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
 	}
 
 	public class GUIText : Behaviour

@@ -191,6 +191,8 @@ public class LevelTests : Play
 		Wait(3.1f);
 		Assert.True(Shown("All levels complete") && !Shown("Level complete"));
 		Assert.Equal(40, Pref("LevelsUnlocked"));
+		Tap("MainMenuP");
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -207,9 +209,11 @@ public class LevelTests : Play
 		Assert.Equal("Level 1", Runtime.level);
 		Assert.Equal(1f, Time.timeScale);
 		Runtime.Frame();
+		Time.timeScale = 0;
 		Open(Cam<_ZombieManager>().MsgofTimeUp);
 		Tap("MainMenuP");
 		Assert.Equal("PauseQuitMenu", Runtime.level);
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -264,6 +268,10 @@ public class LevelTests : Play
 		Open(zm.GameOver);
 		Tap("GameOverRestart");
 		Assert.Equal("Level 1", Runtime.level);
+		Assert.Equal(1f, Time.timeScale);
+		Open(Cam<_ZombieManager>().GameOver);
+		Tap("ShopP");
+		Assert.Equal("ShopMenu", Runtime.level);
 		Assert.Equal(1f, Time.timeScale);
 	}
 
