@@ -48,9 +48,9 @@ public class _ZombieCollision : MonoBehaviour {
 				if(hit.collider.tag == "HorrerScreen")
 				{
 					collisionCount = PlayerPrefs.GetInt ("zombieOutCount");
-					// Tapping the HorrerScreen object restores one life, capped at 3; the heart
-					// lost last is switched back on.
-					if(collisionCount < 3)
+					// Tapping the HorrerScreen object restores one life, capped at 3, unless all are
+					// lost; the heart lost last is switched back on.
+					if(collisionCount > 0 && collisionCount < 3)
 					{
 						collisionCount++;
 						PlayerPrefs.SetInt("zombieOutCount",collisionCount);
