@@ -3,7 +3,7 @@ using UnityEngine;
 public class ZombieAnimation : MonoBehaviour {
 
 	private float zSpeed;	
-	private float temp;
+	private float baseSpeed;
 	private Transform tar;
 	private int CurrentLevel;
 	int DieCountOfZombie;
@@ -15,7 +15,7 @@ public class ZombieAnimation : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Base speed is captured at Start, so a ZSpeed set after Start does not change it.
-		temp = zSpeed;
+		baseSpeed = zSpeed;
 		CurrentLevel = PlayerPrefs.GetInt("LevelNumber");
 		DieCountOfZombie = PlayerPrefs.GetInt("DieCount");
 	}
@@ -36,36 +36,36 @@ public class ZombieAnimation : MonoBehaviour {
 		{
 			if(hit.collider.tag =="Zombie1" || hit.collider.tag =="Zombie2" ||hit.collider.tag =="Zombie3" || hit.collider.tag =="Zombie4" || hit.collider.tag =="Zombie5" || hit.collider.tag =="Zombie6" || hit.collider.tag =="NonZombie" )
 			{
-				zSpeed = temp-0.5f;
+				zSpeed = baseSpeed-0.5f;
 			}else{
-				zSpeed = temp;
+				zSpeed = baseSpeed;
 			}
 		}
 		if (Physics.Raycast(transform.position, Vector3.back, out hit,10f))
 		{
 			if(hit.collider.tag =="Zombie1" || hit.collider.tag =="Zombie2" ||hit.collider.tag =="Zombie3" || hit.collider.tag =="Zombie4" || hit.collider.tag =="Zombie5" || hit.collider.tag =="Zombie6" || hit.collider.tag =="NonZombie")
 			{
-				zSpeed = temp+1.8f;
+				zSpeed = baseSpeed+1.8f;
 			}else{
-				zSpeed = temp;
+				zSpeed = baseSpeed;
 			}
 		}
 		if (Physics.Raycast(transform.position, Vector3.down, out hit,5f))
 		{
 			if(hit.collider.tag =="Zombie1" || hit.collider.tag =="Zombie2" ||hit.collider.tag =="Zombie3" || hit.collider.tag =="Zombie4" || hit.collider.tag =="Zombie5" || hit.collider.tag =="Zombie6" || hit.collider.tag =="NonZombie")
 			{
-				zSpeed = temp-0.5f;
+				zSpeed = baseSpeed-0.5f;
 			}else{
-				zSpeed = temp;
+				zSpeed = baseSpeed;
 			}
 		}
 		if (Physics.Raycast(transform.position,Vector3.up, out hit,10.5f))
 		{
 			if(hit.collider.tag =="Zombie1" || hit.collider.tag =="Zombie2" ||hit.collider.tag =="Zombie3" || hit.collider.tag =="Zombie4" || hit.collider.tag =="Zombie5" || hit.collider.tag =="Zombie6" || hit.collider.tag =="NonZombie")
 			{
-				zSpeed = temp+1.8f;
+				zSpeed = baseSpeed+1.8f;
 			}else{
-				zSpeed = temp;
+				zSpeed = baseSpeed;
 			}
 			
 		}

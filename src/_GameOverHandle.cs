@@ -18,7 +18,7 @@ public class _GameOverHandle : MonoBehaviour {
 	int countCoin;
 	public _ZombieManager zManager;
 	private int CurrentLevel;
-	private int OpenLevleNo;
+	private int OpenLevelNo;
 	int coinCount;
 	int ncoinCount;
 	int levelCount;
@@ -37,7 +37,7 @@ public class _GameOverHandle : MonoBehaviour {
 		width = Screen.width;
 		height = Screen.height;
 		CurrentLevel = PlayerPrefs.GetInt ("LevelNumber");
-		OpenLevleNo = PlayerPrefs.GetInt ("OpenLevel");
+		OpenLevelNo = PlayerPrefs.GetInt ("OpenLevel");
 	}
 	
 	void Update () {

@@ -11,7 +11,7 @@ public class _GamePauseHandle : MonoBehaviour {
 	public _ZombieManager zManager;
 	public EndlessMode endMod;
 	private int CurrentLevel;
-	private int OpenLevleNo;
+	private int OpenLevelNo;
 	private bool onOff=true;
 	// Use this for initialization
 	void Start () {
@@ -20,7 +20,7 @@ public class _GamePauseHandle : MonoBehaviour {
 		coinCount = PlayerPrefs.GetInt ("FCount");
 		ncoinCount=PlayerPrefs.GetInt("TCount");
 		CurrentLevel = PlayerPrefs.GetInt ("LevelNumber");
-		OpenLevleNo = PlayerPrefs.GetInt ("OpenLevel");
+		OpenLevelNo = PlayerPrefs.GetInt ("OpenLevel");
 	}
 	// Update is called once per frame
 	void Update () {

@@ -11,7 +11,7 @@ public class _LevelCompleteHandle : MonoBehaviour {
 	int UnlockLevel;
 	int BombCount;
 	int LaserCount;
-	private int OpenLevleNo;
+	private int OpenLevelNo;
 
 	void Start () {
 		width = Screen.width;
@@ -20,7 +20,7 @@ public class _LevelCompleteHandle : MonoBehaviour {
 		CurrentLevel = PlayerPrefs.GetInt ("LevelNumber");
 		LaserCount = PlayerPrefs.GetInt ("LaserWeaponCount");
 		BombCount = PlayerPrefs.GetInt ("BombWeaponCount");
-		OpenLevleNo = PlayerPrefs.GetInt ("OpenLevel");
+		OpenLevelNo = PlayerPrefs.GetInt ("OpenLevel");
 	}
 	
 	void Update () {

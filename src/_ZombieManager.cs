@@ -51,9 +51,9 @@ public class _ZombieManager : MonoBehaviour
     
     private int scaryCount;
     private int SaveCount;
-  private int TragetCount;
+  private int TargetCount;
    private int UpdateTarget;
-  private bool Upadateflag;
+  private bool UpdateFlag;
     private int LaserCount;
     private int BombCount;
  
@@ -191,11 +191,11 @@ public class _ZombieManager : MonoBehaviour
 	private void ZombieDieDisplay() //display the Target number for Killing
 		{
 			if (CurrentLevel >= 1 && CurrentLevel <= 40) 
-				{	TragetCount = 5 * (7 + (CurrentLevel - 1));	
-				TargetZombieText.text = "TargetKill: " + TragetCount;
+				{	TargetCount = 5 * (7 + (CurrentLevel - 1));	
+				TargetZombieText.text = "TargetKill: " + TargetCount;
 					// Stored so UpdateTargetZombie can count down from it; it is rewritten on
 					// every scene start.
-					PlayerPrefs.SetInt ("TargetOfZombie", TragetCount);}
+					PlayerPrefs.SetInt ("TargetOfZombie", TargetCount);}
 		}
 
 		public void UpdateTargetZombie() // Update the Target after kill the Zombie.
@@ -206,14 +206,14 @@ public class _ZombieManager : MonoBehaviour
 				
 					// Once the stored target reaches zero the flag freezes it, so extra kills
 					// never show a negative target.
-					if(!Upadateflag)
+					if(!UpdateFlag)
 						{UpdateTarget--;}
         
 					TargetZombieText.text=("TargetKill:  "+UpdateTarget);
 					PlayerPrefs.SetInt ("TargetOfZombie", UpdateTarget);
 				
 					if(UpdateTarget==0) 
-						{Upadateflag=true;}
+						{UpdateFlag=true;}
 				}
 		}
 
@@ -268,8 +268,8 @@ public class _ZombieManager : MonoBehaviour
 							Application.LoadLevel("Level 1");}
 					if (hit.collider.tag == "NonZombie") 
 						{		
-						GameObject sDr = Instantiate(SpliterParticale, hit.collider.gameObject.transform.position, hit.collider.gameObject.transform.rotation) as GameObject;
-							Destroy(sDr,2f);	
+						GameObject splash = Instantiate(SpliterParticale, hit.collider.gameObject.transform.position, hit.collider.gameObject.transform.rotation) as GameObject;
+							Destroy(splash,2f);	
 							BabyDieImageObject.SetActive(true);
 						
 						GameObject Blink=Instantiate(destroyPrefebObj)as GameObject;
@@ -367,8 +367,8 @@ public class _ZombieManager : MonoBehaviour
 								Destroy(hit.collider.gameObject);
 							// The destroyed object's transform is still usable here because
 							// Destroy takes effect at the end of the frame.
-							GameObject sDr = Instantiate(particalPrefab, hit.collider.gameObject.transform.position, hit.collider.gameObject.transform.rotation) as GameObject;
-								Destroy(sDr,0.6f);	
+							GameObject splash = Instantiate(particalPrefab, hit.collider.gameObject.transform.position, hit.collider.gameObject.transform.rotation) as GameObject;
+								Destroy(splash,0.6f);	
 							}	
 						}
 				}
@@ -390,9 +390,9 @@ public class _ZombieManager : MonoBehaviour
 							audio.volume = 0;
 						GameObject BombPfeb = Instantiate(BombPrefeb,BombPrefeb.transform.position,BombPrefeb.transform.rotation ) as GameObject;
 							Destroy(BombPfeb,3f);
-						GameObject LUA= Instantiate(LevelUpAnim)as GameObject;
+						GameObject levelUpObject= Instantiate(LevelUpAnim)as GameObject;
 						 	if (PlayerPrefs.GetInt("GameSound") > 1 || PlayerPrefs.GetInt("GameSound") == 0) 
-						 		{LUA.audio.PlayOneShot(LevelUpSound);}
+						 		{levelUpObject.audio.PlayOneShot(LevelUpSound);}
 						 
 						isCompleted=true;
 						StartCoroutine(levelUp());// Call the Level complete after the TargetKill is complete
@@ -414,7 +414,7 @@ public class _ZombieManager : MonoBehaviour
 							audio.volume = 0;
 					GameObject BombPfeb = Instantiate(BombPrefeb,BombPrefeb.transform.position,BombPrefeb.transform.rotation ) as GameObject;
 							Destroy(BombPfeb,3f);
-						GameObject LUA= Instantiate(LevelUpAnim)as GameObject;
+						GameObject levelUpObject= Instantiate(LevelUpAnim)as GameObject;
 							isCompleted=true;
 						StartCoroutine(AllLevelComplete());// Check the last level is passed or not.
 					}
@@ -521,8 +521,8 @@ public class _ZombieManager : MonoBehaviour
 
    public void CreateZombieParticle ()
 	{
-		GameObject partickle = Instantiate(zParticalPrefab,new Vector3(normalZombiePrefab.transform.position.x-0.1f,0.8f,normalZombiePrefab.transform.position.z-2f),normalZombiePrefab.transform.rotation) as GameObject;
-			partickle.transform.Translate(Vector3.up * Time.deltaTime);
+		GameObject particle = Instantiate(zParticalPrefab,new Vector3(normalZombiePrefab.transform.position.x-0.1f,0.8f,normalZombiePrefab.transform.position.z-2f),normalZombiePrefab.transform.rotation) as GameObject;
+			particle.transform.Translate(Vector3.up * Time.deltaTime);
 	}
 /// <summary>
 /// Scaryskelton after 18 zombie destroyed.
