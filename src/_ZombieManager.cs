@@ -384,7 +384,7 @@ public class _ZombieManager : MonoBehaviour
                 {
                    // isCompleted makes the win branch fire once, since kills can keep rising
                    // during the 3 second delay.
-                   if (ZombieDieCount >= 5 * (7 + (CurrentLevel - 1)) && !isCompleted) 
+                   if (ZombieDieCount >= TargetCount && !isCompleted) 
 					 {
 						 AllInGameText.SetActive(false);
 							audio.volume = 0;
@@ -408,7 +408,7 @@ public class _ZombieManager : MonoBehaviour
                }
 		if (CurrentLevel == 40) 
 			{
-				if (ZombieDieCount >= 5 * (7 + (CurrentLevel - 1)) && !isCompleted) 
+				if (ZombieDieCount >= TargetCount && !isCompleted) 
 					{
 							AllInGameText.SetActive(false);
 							audio.volume = 0;
